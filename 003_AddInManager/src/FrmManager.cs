@@ -1584,12 +1584,7 @@ namespace AddInManager
                         _regKeyppsxCommand = RegKeyppsxType.CreateSubKey(@"shell\SyviRioPortal\command");
                         RegKeyppsxType.OpenSubKey(@"shell\SyviRioPortal", true).SetValue("", _explorerRegKey);
                         RegKeyppsxType.OpenSubKey(@"shell\SyviRioPortal", true).SetValue("Icon", OfficeConst.RootFolder + "AddInManager.exe");
-                        // The .ppsx verb caption and icon are always written, but its command
-                        // value only when a 2007 install folder was recorded.
-                        if (_office2007Installpath != "")
-                        {
-                            _regKeyppsxCommand.SetValue(@"", "\"" + OfficeConst.RootFolder + "ExplorerAddin.exe\" \"%1\"");
-                        }
+                        _regKeyppsxCommand.SetValue(@"", "\"" + OfficeConst.RootFolder + "ExplorerAddin.exe\" \"%1\"");
                         _regKeyppsxCommand.Close();
                     }
 
