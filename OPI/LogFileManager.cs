@@ -11,7 +11,7 @@ namespace OPI
     {
         private static readonly object _lock = new object();
 
-        public static string LogFile
+        private static string LogFile
         {
             get
             {

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AddInManager;
 using Microsoft.Win32;
 using OfficeAPI;
+using OPI;
 using Xunit;
 
 namespace Suite.Tests
@@ -210,6 +213,30 @@ namespace Suite.Tests
             foreach (string application in new[] { "Word", "Excel", "PowerPoint", "Outlook" })
                 Assert.True(AddInManagerUtility.IsAddin2010Installed("Plug-In for " + application, application));
             Assert.Equal("false", Panel<uctOffice2010>().installOutlookAddin2010.Tag);
+        }
+
+        [Fact]
+        public void Help_OpensTheOnlineHelpOfTheConfiguredPortalUser()
+        {
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Directory.CreateDirectory(OfficeConst.CONFIG_USER_FOLDER);
+            ObjectXMLSerializer<SyviRioPortalSetting>.Save(new SyviRioPortalSetting { DbAdress = "portal.example", DbUser = "alice" },
+                                                           OfficeConst.CONFIG_USER_FOLDER + "SyviRioPortalSetting.xml");
+            try
+            {
+                Start(16);
+
+                Control<Button>("btnHelp").PerformClick();
+
+                string log = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyviRio", "Logs", "OfficeManager.log"));
+                Assert.EndsWith("Help URL : https://cloud-portal.example/help/dom/en?user=YWxpY2U=", log.Split('\n').Last(l => l.Contains("Help URL")).Trim());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                Utilities.DeleteDirectory(OfficeConst.CONFIG_USER_FOLDER);
+            }
         }
     }
 }

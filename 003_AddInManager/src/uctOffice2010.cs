@@ -15,9 +15,9 @@ using OPI;
 namespace AddInManager
 {
     /// <summary>
-    /// Panel with one install/remove button per Office 2010, 2013 or 2016 program. Each button's Tag records
-    /// whether its add-in is installed, and the click handlers, timers and mouse handlers all read
-    /// that Tag.
+    /// Panel with one install/remove button per Office 2010, 2013 or 2016 program. Each button's
+    /// Tag records whether its add-in is installed, and the click handlers, timers and mouse
+    /// handlers all read that Tag.
     /// </summary>
     public class uctOffice2010 : UserControl
     {
@@ -260,8 +260,8 @@ namespace AddInManager
             try
             {
                 // Buttons are only ever disabled here, never re-enabled, so a missing Office
-                // program keeps its button unavailable.
-                // The flags of the version this panel serves; 2010 is the default.
+                // program keeps its button unavailable. The flags are those of the version this
+                // panel serves; 2010 is the default.
                 bool wordInstalled = FrmManager.Word2010Installed;
                 bool excelInstalled = FrmManager.Excel2010Installed;
                 bool pPointInstalled = FrmManager.PPoint2010Installed;
@@ -418,7 +418,7 @@ namespace AddInManager
 
         #region event handlers
 
-        // installation des addins pour office 2010
+        // installation des addins pour office 2010, 2013 et 2016
         public void installWordAddin2010_Click(object sender, EventArgs e)
         {
             try
