@@ -130,6 +130,27 @@ namespace Suite.Tests
             Assert.Null(Registry.ClassesRoot.OpenSubKey(@"Word.Document.8\shell\SyviRioPortal"));
             Assert.Null(Registry.ClassesRoot.OpenSubKey(@"Word.Document.12\shell\SyviRioPortal"));
             Assert.Equal("true", word.Tag);
+
+            // Left on one extension only, as after a partial install, the entry is removed too.
+            word.PerformClick();
+            Registry.ClassesRoot.DeleteSubKeyTree(@"Word.Document.8\shell\SyviRioPortal");
+            word.PerformClick();
+
+            Assert.Null(Registry.ClassesRoot.OpenSubKey(@"Word.Document.12\shell\SyviRioPortal"));
+            Assert.Equal("true", word.Tag);
+        }
+
+        [Fact]
+        public void GetUninstallStringFromRegistery_SkipsAnEntryWithoutADisplayName()
+        {
+            Start(16);
+            RegistryKey uninstall = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall");
+            uninstall.CreateSubKey("{00000000-0000-0000-0000-000000000001}").SetValue("UninstallString", "MsiExec.exe /X{00000000-0000-0000-0000-000000000001}");
+            RegistryKey plugIn = uninstall.CreateSubKey("{00000000-0000-0000-0000-000000000002}");
+            plugIn.SetValue("DisplayName", "Plug-In for Word");
+            plugIn.SetValue("UninstallString", "MsiExec.exe /X{00000000-0000-0000-0000-000000000002}");
+
+            Assert.Equal("MsiExec.exe /X{00000000-0000-0000-0000-000000000002}", _form.GetUninstallStringFromRegistery("plug-in for word"));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using OPI;
 
@@ -14,6 +15,7 @@ namespace PortalConfiguration
         private SyviRioPortalSetting _oObpSetting;
         private SyviRioPortalSetting _oldObpSettingConfig;
         private readonly string _configUserDirectoryName;
+        private ToolTip _toolTipInfo;
         public uctDMS()
         {
             try
@@ -243,7 +245,7 @@ namespace PortalConfiguration
                 Application.DoEvents();
                 Cursor.Current = Cursors.WaitCursor;
                 _oObpSetting.DbAdress = (txtDBIp.Text);
-                _oObpSetting.DbUser = (txtDBUser.Text);
+                _oObpSetting.DbUser = (txtDBUser.Text.Trim());
                 _oObpSetting.DbPwd = (txtDBPwd.Text);
                 // An empty or non-numeric port throws here. The catch below then reports a
                 // connection error and returns false.
@@ -662,11 +664,11 @@ namespace PortalConfiguration
                 // The scheme is removed because labelHttp already shows it in front of the field.
                 if (txtDBIp.Text.ToLower().Contains(OfficeConst.HttpUrl.ToLower()))
                 {
-                    txtDBIp.Text = txtDBIp.Text.Replace(OfficeConst.HttpUrl, string.Empty);
+                    txtDBIp.Text = Regex.Replace(txtDBIp.Text, Regex.Escape(OfficeConst.HttpUrl), string.Empty, RegexOptions.IgnoreCase);
                 }
                 else if (txtDBIp.Text.ToLower().Contains(OfficeConst.HttpsUrl.ToLower()))
                 {
-                    txtDBIp.Text = txtDBIp.Text.Replace(OfficeConst.HttpsUrl, string.Empty);
+                    txtDBIp.Text = Regex.Replace(txtDBIp.Text, Regex.Escape(OfficeConst.HttpsUrl), string.Empty, RegexOptions.IgnoreCase);
                 }
 
                 // A trailing slash is dropped only when there is no colon, so "host/" becomes
@@ -690,9 +692,10 @@ namespace PortalConfiguration
         {
             try
             {
-                // Surrounding spaces are removed as the user types, and the caret is kept at the
-                // end.
-                txtDBUser.Text = txtDBUser.Text.Trim();
+                // Leading spaces are removed as the user types, and the caret is kept at the end.
+                // Trailing spaces are removed when the settings are checked, so an inner space
+                // can be typed.
+                txtDBUser.Text = txtDBUser.Text.TrimStart();
                 txtDBUser.Select();
                 txtDBUser.Select(txtDBUser.Text.Length, 0);
             }
@@ -704,8 +707,8 @@ namespace PortalConfiguration
         private void pictureBoxInfo_MouseHover(object sender, EventArgs e)
         {
             
-            ToolTip toolTip1 = new ToolTip();
-            toolTip1.SetToolTip(this.pictureBoxInfo, OPI.I18n._("pictureBoxInfo.ToolTipMessage"));
+            if (_toolTipInfo == null) _toolTipInfo = new ToolTip();
+            _toolTipInfo.SetToolTip(this.pictureBoxInfo, OPI.I18n._("pictureBoxInfo.ToolTipMessage"));
         }
     }
 }

@@ -300,10 +300,9 @@ namespace AddInManager
                         AddInManagerUtility.RegKeyhkcu.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers\", true)
                             .SetValue(path, "RUNASINVOKER");
                     }
-                    // The sibling executable is found by name substitution. Replace changes every
-                    // occurrence in the full path, folder names included, and it is
-                    // case-sensitive.
-                    path = path.Replace("AddInManager", "ExplorerAddIn");
+                    // The sibling executable is found by name substitution in the file name only,
+                    // so the folder keeps its name. Replace is case-sensitive.
+                    path = Path.Combine(Path.GetDirectoryName(path), Path.GetFileName(path).Replace("AddInManager", "ExplorerAddIn"));
                     if (AddInManagerUtility.RegKeyhkcu.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers") == null)
                     {
                         AddInManagerUtility.RegKeyhkcu.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion\AppCompatFlags", true)
@@ -1375,7 +1374,7 @@ namespace AddInManager
 
                 foreach (string subkeys in appsUninstallKeys)
                 {
-                    if (AddInManagerUtility.RegKeyhkcu.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + subkeys).GetValue("DisplayName").ToString().ToLower() ==
+                    if (AddInManagerUtility.RegKeyhkcu.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + subkeys).GetValue("DisplayName")?.ToString().ToLower() ==
                         addinName.ToLower())
                     {
                         return AddInManagerUtility.RegKeyhkcu.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + subkeys).GetValue("UninstallString").ToString();
@@ -1443,11 +1442,11 @@ namespace AddInManager
                     if (RegKeydocType != null)
                     {
                         // DeleteSubKeyTree removes the verb together with its command subkey.
-                        RegKeydocType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeydocType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     if (RegKeydocxType != null)
                     {
-                        RegKeydocxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeydocxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     InstallWindowsWord.Text = I18n._("lblBtnInstall");
                     InstallWindowsWord.Tag = "true";
@@ -1515,11 +1514,11 @@ namespace AddInManager
                 {
                     if (RegKeyxlsType != null)
                     {
-                        RegKeyxlsType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeyxlsType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     if (RegKeyxlsxType != null)
                     {
-                        RegKeyxlsxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeyxlsxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     InstallWindowsExcel.Text = I18n._("lblBtnInstall");
                     InstallWindowsExcel.Tag = "true";
@@ -1597,19 +1596,19 @@ namespace AddInManager
                 {
                     if (RegKeypptType != null)
                     {
-                        RegKeypptType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeypptType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     if (RegKeypptxType != null)
                     {
-                        RegKeypptxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeypptxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     if (RegKeyppsType != null)
                     {
-                        RegKeyppsType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeyppsType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     if (RegKeyppsxType != null)
                     {
-                        RegKeyppsxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal");
+                        RegKeyppsxType.OpenSubKey(@"shell", true).DeleteSubKeyTree(@"SyviRioPortal", false);
                     }
                     InstallWindowsPowerPoint.Text = I18n._("lblBtnInstall");
                     InstallWindowsPowerPoint.Tag = "true";
@@ -2255,7 +2254,7 @@ namespace AddInManager
                                                         .GetSubKeyNames();
                 foreach (string subkeys in appsUninstallKeys)
                 {
-                    var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64)
+                    using var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64)
                         .OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + subkeys);
                     var appName = key.GetValue("DisplayName");
 
@@ -2279,7 +2278,7 @@ namespace AddInManager
                                                .OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames();
                 foreach (string subkeys in appsUninstallKeys)
                 {
-                    var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64)
+                    using var key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64)
                         .OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + subkeys);
                     var appName = key.GetValue("DisplayName");
                     if (appName != null)
@@ -2393,6 +2392,7 @@ namespace AddInManager
             {
                 if (_notifyIcon == null)
                     _notifyIcon = new NotifyIcon();
+                _notifyIcon.Icon?.Dispose();
                 _notifyIcon.Icon = new Icon(OfficeConst.LogoIcon);
                 _notifyIcon.Visible = true;
                 _notifyIcon.ShowBalloonTip(5000, I18n._("ProductName"), message, isError ? ToolTipIcon.Error : ToolTipIcon.Info);
