@@ -368,14 +368,13 @@ namespace AddInManager
                 GetMsopPointInstalledVerion();
                 GetMsoOutlookInstalledVerion();
 
-                // The 2016 and 2013 branches reuse the 2010 control class; int.Parse("2016") just
-                // yields 2016.
+                // The 2016 and 2013 branches reuse the 2010 control class.
                 if (IsOffice2016Installed())
                 {
                     LogFileManager.Info("Misrosoft office 2016 installé", GetType());
                     //alimentation du composant avec  les versions Office installées
                     if (_uctOffice2010 == null)
-                        _uctOffice2010 = new uctOffice2010(int.Parse("2016"));
+                        _uctOffice2010 = new uctOffice2010(2016);
                     // The control's progress callback drives this form's status label and progress
                     // bar.
                     _uctOffice2010.AddinInstall += AddinInstall;
@@ -406,7 +405,7 @@ namespace AddInManager
                     LogFileManager.Info("Misrosoft office 2013 installé", GetType());
                     //alimentation du composant avec  les versions Office installées
                     if (_uctOffice2010 == null)
-                        _uctOffice2010 = new uctOffice2010(int.Parse("2013"));
+                        _uctOffice2010 = new uctOffice2010(2013);
                     _uctOffice2010.AddinInstall += AddinInstall;
                     _officeVersion = "2013";
                     plUCT.Controls.Clear();
